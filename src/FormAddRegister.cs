@@ -258,7 +258,7 @@ namespace ModbusRTUClient
             FormAddValuemap form = new FormAddValuemap();
             // RegDataType values after DtUInt32 are the floating types, so the map entry asks for
             // a float key for them.
-            if (_ctrlRegsiterDataType.SelectedIndex > (int)RegDataType.DtUInt32)
+            if (_ctrlRegsiterDataType.SelectedIndex > (int)RegDataType.UInt32)
                 form.isFloatValue = true;
             else form.isFloatValue = false;
             if (form.ShowDialog() == DialogResult.OK)
@@ -338,9 +338,9 @@ namespace ModbusRTUClient
         private void _ctrlRegsiterDataType_SelectedIndexChanged(object sender, EventArgs e)
         {
             int selectedDataType = _ctrlRegsiterDataType.SelectedIndex;
-            if (selectedDataType == (int) RegDataType.DtSingle ||
-                selectedDataType == (int) RegDataType.DtInt32 ||
-                selectedDataType == (int) RegDataType.DtUInt32)
+            if (selectedDataType == (int) RegDataType.Float ||
+                selectedDataType == (int) RegDataType.Int32 ||
+                selectedDataType == (int) RegDataType.UInt32)
             {
                 _ctrlRegsiterValueByteOrder.Items.Clear();
                 // This replaces the designer's item list with the byte orders for the selected
@@ -349,7 +349,7 @@ namespace ModbusRTUClient
                 _ctrlRegsiterValueByteOrder.SelectedIndex = 0;
                 _ctrlRegsiterValueByteOrder.Enabled = true;
             }
-            else if (selectedDataType == (int) RegDataType.DtDouble)
+            else if (selectedDataType == (int) RegDataType.Double)
             {
                 _ctrlRegsiterValueByteOrder.Items.Clear();
                 _ctrlRegsiterValueByteOrder.Items.AddRange(ProjectSettings.DoubleByteOrders);
@@ -363,8 +363,8 @@ namespace ModbusRTUClient
             }
 
             //Режим округления работает для (float и double)
-            _ctrlDecimals.Enabled = (selectedDataType == (int) RegDataType.DtSingle ||
-                                     selectedDataType == (int) RegDataType.DtDouble);
+            _ctrlDecimals.Enabled = (selectedDataType == (int) RegDataType.Float ||
+                                     selectedDataType == (int) RegDataType.Double);
         }
 
         private void RegsiterParamChanged(object sender, EventArgs e)

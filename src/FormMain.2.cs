@@ -1,7 +1,4 @@
 using GalroRa.Modbus;
-using GalroRa.Networking.Sockets;
-using GalroRa.Serial.COM;
-using ModbusRTUClient.Data;
 using System;
 using System.IO.Ports;
 using System.Net.Sockets;

@@ -1,4 +1,3 @@
-using Ookii.Dialogs;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -16,11 +15,7 @@ using System.Windows.Forms;
 using GalroRa;
 using GalroRa.Modbus;
 
-using ModbusRTUClient.UsbDaqSubSystemStuff;
 
-using WinMLib.UI;
-using WinMLib.Misc;
-using GalroRa.Modbus.Implementation;
 using Timer = System.Windows.Forms.Timer;
 
 namespace ModbusRTUClient
@@ -468,7 +463,7 @@ namespace ModbusRTUClient
                     {
                     strValue = ToHexString(r.ValueType, value, r.LeadingZeroes);
                     }
-                else if(r.HexValue == RadixOption.Bin)
+                else if(r.HexValue == RadixOption.Binary)
                     {
                     strValue = Helpers.FormatBinary(Convert.ToString(value, 2), r.ValueType);
                     }
@@ -501,7 +496,7 @@ namespace ModbusRTUClient
                     strValue = ToHexString(r.ValueType, FloatCast.Float2Int(value, (FloatValueFormat)r.ByteOrderFormat), r.LeadingZeroes);
 
                     }
-                else if(r.HexValue == RadixOption.Bin)
+                else if(r.HexValue == RadixOption.Binary)
                     {
                     strValue = Helpers.FormatBinary(Convert.ToString(FloatCast.Float2Int(value, (FloatValueFormat)r.ByteOrderFormat), 2), r.ValueType);
                     }
@@ -547,7 +542,7 @@ namespace ModbusRTUClient
                         strValue += string.Format("{0:X2}", b);
 
                     }
-                else if(r.HexValue == RadixOption.Bin)
+                else if(r.HexValue == RadixOption.Binary)
                     {
                     byte[] d = new byte[8];
                     byte[] cc = BitConverter.GetBytes(value);
@@ -867,10 +862,15 @@ namespace ModbusRTUClient
 
             if(dlg.ShowDialog() != DialogResult.OK) return;
 
+            OpenProjectFile(dlg.FileName);
+            }
+
+        private void OpenProjectFile(string fileName)
+            {
             try
                 {
                 Program.Cfg.SetDefault();
-                Program.Cfg.ConfigFilePath = dlg.FileName;
+                Program.Cfg.ConfigFilePath = fileName;
                 Program.SaveLastOpenFile();
 
                 // Update the list with last files

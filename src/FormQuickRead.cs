@@ -4,9 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using GalroRa.Modbus;
-using GalroRa.Modbus.Rtu;
 using Newtonsoft.Json;
-using Ookii.Dialogs;
 
 namespace ModbusRTUClient
 {

@@ -10,9 +10,7 @@ using Newtonsoft.Json;
 using GalroRa.Modbus;
 using ModbusRTUClient;
 
-using Ookii.Dialogs;
 
-using WinMLib;
 
 namespace ModbusRTUClient
 {

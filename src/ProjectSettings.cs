@@ -374,7 +374,7 @@ namespace ModbusRTUClient
 		  reg.HexValue = (RadixOption)int.Parse(xregister.Element( "ShowAs" ).Value);
 		  else if(xregister.Element( "HexValue" ) != null && bool.Parse(xregister.Element( "HexValue" ).Value)== true)
 		  {
-		  reg.HexValue = RadixOption.Hexadecimal;
+		  reg.HexValue = RadixOption.Hex;
 
 		  }  
 		 

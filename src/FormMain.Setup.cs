@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+using GalroRa.Modbus;
+
+namespace ModbusRTUClient
+{
+    public partial class FormMain : Form
+    {
+        private void connectionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ButtonSetupRTU_OnClick(object sender, EventArgs e)
+        {
+        }
+
+        private void registersToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ButtonSetupRegisters_OnClick(object sender, EventArgs e)
+        {
+        }
+
+        private void groupsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void _btnSetupGroups_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void presentationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void _btnSetupPresentation_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void loggingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void _btnSetupLogging_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void SelectAll_OnClick(object sender, EventArgs e)
+        {
+        }
+
+        private void SelectAllHighlightedToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void UnselectAllHighlightedToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ListRegisters_OnSelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+        private void RegistersDisplay_OnColumnClick(object sender, ColumnClickEventArgs e)
+        {
+        }
+
+        private void RegistersDisplay_OnItemCheck(object sender, ItemCheckEventArgs e)
+        {
+        }
+
+        private void RegistersDisplay_OnItemChecked(object sender, ItemCheckedEventArgs e)
+        {
+        }
+    }
+}

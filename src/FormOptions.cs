@@ -1,0 +1,10 @@
+using System;
+using System.Windows.Forms;
+
+namespace ModbusRTUClient
+{
+    public class FormOptions : Form
+    {
+
+    }
+}
