@@ -32,6 +32,32 @@ namespace ModbusRTUClient
         public FormMain()
         {
             InitializeComponent();
+
+            // The code enables and disables the toolbar buttons; their menu items follow them when
+            // a menu opens.
+            var twins = new Dictionary<ToolStripItem, ToolStripItem>
+            {
+                { menuOpenProject, _btnOpenProject }, { menuSaveProject, _btnSaveProject },
+                { startPollingToolStripMenuItem, _btnStartPoll }, { stopPollingToolStripMenuItem, _btnStopPoll },
+                { updateToolStripMenuItem, _btnUpdateSelectedValues }, { updateToolStripMenuItem1, _btnUpdateSelectedValues },
+                { updateAllRegistersToolStripMenuItem, _btnUpdateValues }, { updateAllRegistersToolStripMenuItem1, _btnUpdateValues },
+                { setRegisterToolStripMenuItem, _btnWriteRegister },
+                { clearRegisterValuesToolStripMenuItem, _btnClearRegistersValues }, { clearRegisterValuesToolStripMenuItem1, _btnClearRegistersValues },
+                { connectionToolStripMenuItem, _btnSetupRtu }, { registersToolStripMenuItem, _btnSetupRegisters },
+                { groupsToolStripMenuItem, _btnSetupGroups }, { presentationToolStripMenuItem, _btnSetupPresentation },
+                { loggingToolStripMenuItem, _btnSetupLogging }
+            };
+
+            EventHandler mirror = delegate
+            {
+                foreach (var twin in twins)
+                    twin.Key.Enabled = twin.Value.Enabled;
+            };
+
+            fileToolStripMenuItem.DropDownOpening += mirror;
+            commandsToolStripMenuItem.DropDownOpening += mirror;
+            projectToolStripMenuItem.DropDownOpening += mirror;
+            contextMenuStrip1.Opening += delegate { mirror(this, EventArgs.Empty); };
         }
 
         /// <summary>
@@ -55,6 +81,7 @@ namespace ModbusRTUClient
                 MM_File_NewProject_OnClick(sender, e);
 
             ReloadRecentFiles();
+            ShowLogPane();
         }
 
         /// <summary>

@@ -77,6 +77,11 @@ namespace ModbusRTUClient
 
                 this._ctrlCommandsLog.Lines = lines;
 
+                // Mono's Lines leave out the empty line after the last newline, so the next
+                // message would join the last line.
+                if (!this._ctrlCommandsLog.Text.EndsWith("\n"))
+                    this._ctrlCommandsLog.AppendText("\r\n");
+
                 // set the current caret position to the end
                 this._ctrlCommandsLog.SelectionStart = this._ctrlCommandsLog.Text.Length;
 
@@ -166,6 +171,10 @@ namespace ModbusRTUClient
             //=========================
             _ctrlRegistersDisplay.ItemCheck -= RegistersDisplay_OnItemCheck;
 
+            // No layout until groups and items agree again: Mono's list view fails to lay out
+            // items whose group was cleared.
+            _ctrlRegistersDisplay.BeginUpdate();
+
             _ctrlRegistersDisplay.Font = Program.Cfg.MainFont;
 
 
@@ -238,6 +247,8 @@ namespace ModbusRTUClient
                     }
                 } // All groups
 
+
+            _ctrlRegistersDisplay.EndUpdate();
 
             //=========================
             // Add Check event call

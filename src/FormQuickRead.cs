@@ -148,6 +148,9 @@ namespace ModbusRTUClient
                 int lineToDelete = _ctrlRequestlog.Lines.Length - 100;
                 string[] lines = _ctrlRequestlog.Lines.Skip(lineToDelete).ToArray();
                 _ctrlRequestlog.Lines = lines;
+                // Mono's Lines leave out the empty line after the last newline.
+                if (!_ctrlRequestlog.Text.EndsWith("\n"))
+                    _ctrlRequestlog.AppendText("\r\n");
                 _ctrlRequestlog.SelectionStart = _ctrlRequestlog.Text.Length;
                 _ctrlRequestlog.ScrollToCaret();
             }
