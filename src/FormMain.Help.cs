@@ -12,10 +12,40 @@ namespace ModbusRTUClient
     {
         private void MM_Help_About_OnClick(object sender, EventArgs e)
         {
+            MessageBox.Show(
+                Program.AppCfg.Title + " v. " + Program.AppCfg.SoftwareVersion +
+                "\n\nSerial number: " + ProjectSettings.SerialNumber +
+                (ProjectSettings.IsDemoMode ? "\n\n*** DEMO VERSION ***" : "\n\nRegistered"),
+                "MB Client", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private void MM_Help_Registration_OnClick(object sender, EventArgs e)
         {
+            using (var dlg = new FormRegistration())
+            {
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+
+                MessageBox.Show(Register(dlg.LicenseKey), "MB Client", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+
+            SetMainWndTitle();
+        }
+
+        /// <summary>
+        /// Hands the key to the licence library and checks the licence again; returns what to tell the user.
+        /// </summary>
+        private string Register(string key)
+        {
+            if (key.Trim().Length == 0)
+                return "Please enter the licence key.";
+
+            MBLicense.LicenseUtils.LicenseKey = key.Trim();
+
+            if (ProjectSettings.IsDemoMode)
+                return "The licence key is not valid.\n\nThe program stays in demo mode.";
+
+            return "Thank you for registering.";
         }
 
         private void CheckForUpdate_OnClick(object sender, EventArgs e)

@@ -17,6 +17,11 @@ namespace MBLicense
         }
 
         /// <summary>
+        /// The licence key entered in Registration. The stand-in keeps it and accepts none.
+        /// </summary>
+        public static string LicenseKey { get; set; }
+
+        /// <summary>
         /// Four groups of four hex digits taken from a hash of the machine and user name.
         /// </summary>
         public static string SerialNumber
