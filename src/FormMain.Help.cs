@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -50,6 +51,39 @@ namespace ModbusRTUClient
 
         private void CheckForUpdate_OnClick(object sender, EventArgs e)
         {
+            Cursor = Cursors.WaitCursor;
+            string msg = CheckForUpdate();
+            Cursor = Cursors.Default;
+
+            MessageBox.Show(msg, "MB Client", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
+        /// Asks the update address for the newest version (a plain version file) and compares it
+        /// with this one; returns what to tell the user.
+        /// </summary>
+        private string CheckForUpdate()
+        {
+            string address = Program.AppCfg.UpdateAddress;
+
+            if (string.IsNullOrEmpty(address))
+                return "No update address is set (Tools > Options).";
+
+            string newest;
+            try
+            {
+                using (var web = new WebClient())
+                    newest = web.DownloadString(address).Trim();
+            }
+            catch (WebException ex)
+            {
+                return "Cannot reach the update address " + address + ":\n\n" + ex.Message;
+            }
+
+            if (new Version(newest) > new Version(Program.AppCfg.SoftwareVersion))
+                return "A newer version is available: " + newest;
+
+            return Program.AppCfg.Title + " v. " + Program.AppCfg.SoftwareVersion + " is up to date.";
         }
 
         private void MM_Help_RevisionHistory_OnClick(object sender, EventArgs e)
