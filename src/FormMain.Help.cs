@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
@@ -88,6 +89,8 @@ namespace ModbusRTUClient
 
         private void MM_Help_RevisionHistory_OnClick(object sender, EventArgs e)
         {
+            MessageBox.Show(File.ReadAllText(Path.Combine(Application.StartupPath, "RevisionHistory.txt")),
+                "MB Client", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 }
