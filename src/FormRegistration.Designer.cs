@@ -51,7 +51,7 @@ namespace ModbusRTUClient
             this._ctrlSerialNumber.Name = "_ctrlSerialNumber";
             this._ctrlSerialNumber.ReadOnly = true;
             this._ctrlSerialNumber.Size = new System.Drawing.Size(280, 27);
-            this._ctrlSerialNumber.TabIndex = 1;
+            this._ctrlSerialNumber.TabIndex = 5;
             // 
             // label2
             // 
@@ -59,7 +59,7 @@ namespace ModbusRTUClient
             this.label2.Location = new System.Drawing.Point(12, 51);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(86, 20);
-            this.label2.TabIndex = 2;
+            this.label2.TabIndex = 1;
             this.label2.Text = "Licence key:";
             // 
             // _ctrlLicenseKey
@@ -67,7 +67,7 @@ namespace ModbusRTUClient
             this._ctrlLicenseKey.Location = new System.Drawing.Point(130, 48);
             this._ctrlLicenseKey.Name = "_ctrlLicenseKey";
             this._ctrlLicenseKey.Size = new System.Drawing.Size(280, 27);
-            this._ctrlLicenseKey.TabIndex = 3;
+            this._ctrlLicenseKey.TabIndex = 2;
             // 
             // _btnOK
             // 
@@ -75,7 +75,7 @@ namespace ModbusRTUClient
             this._btnOK.Location = new System.Drawing.Point(214, 92);
             this._btnOK.Name = "_btnOK";
             this._btnOK.Size = new System.Drawing.Size(95, 32);
-            this._btnOK.TabIndex = 4;
+            this._btnOK.TabIndex = 3;
             this._btnOK.Text = "OK";
             this._btnOK.UseVisualStyleBackColor = true;
             // 
@@ -85,7 +85,7 @@ namespace ModbusRTUClient
             this._btnCancel.Location = new System.Drawing.Point(315, 92);
             this._btnCancel.Name = "_btnCancel";
             this._btnCancel.Size = new System.Drawing.Size(95, 32);
-            this._btnCancel.TabIndex = 5;
+            this._btnCancel.TabIndex = 4;
             this._btnCancel.Text = "Cancel";
             this._btnCancel.UseVisualStyleBackColor = true;
             // 
