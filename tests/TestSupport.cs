@@ -1,5 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -41,6 +46,20 @@ namespace Tests
             return form;
         }
 
+        /// <summary>
+        /// Runs the window's messages until the condition holds or ten seconds pass.
+        /// </summary>
+        protected static bool WaitUntil(Func<bool> condition)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition() && watch.ElapsedMilliseconds < 10000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return condition();
+        }
+
         protected static object Call(object target, string method, params object[] args)
         {
             MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
@@ -70,6 +89,113 @@ namespace Tests
             }
             catch (IOException)
             {
+            }
+        }
+    }
+}
+
+namespace Tests
+{
+    /// <summary>
+    /// The Modbus device stand-in (stubs/modbus_device.py) as unit 1, over TCP on a free port of this
+    /// machine, or over RTU on one end of a socat pty pair (Client is the other end).
+    /// </summary>
+    public sealed class Device : IDisposable
+    {
+        private readonly List<Process> _processes = new List<Process>();
+        public readonly int Port;
+        public readonly string Client;
+
+        public Device(bool rtu, params string[] registers)
+        {
+            string script = Path.Combine(RepoRoot, "stubs", "modbus_device.py");
+            string sets = string.Concat(registers.Select(r => " --set " + r));
+
+            if (rtu)
+            {
+                string pty = Path.Combine(Path.GetTempPath(), "mbclient-pty-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+                Client = pty + "-client";
+                Start("socat", string.Format("pty,raw,echo=0,link={0}-device pty,raw,echo=0,link={1}", pty, Client));
+                WaitFor(() => File.Exists(Client) && File.Exists(pty + "-device"));
+                Start("/usr/bin/python3", string.Format("{0} rtu {1}-device{2}", script, pty, sets));
+                Thread.Sleep(1500);
+            }
+            else
+            {
+                var listener = new TcpListener(IPAddress.Loopback, 0);
+                listener.Start();
+                Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                listener.Stop();
+
+                Start("/usr/bin/python3", string.Format("{0} tcp {1}{2}", script, Port, sets));
+                WaitFor(() =>
+                {
+                    try
+                    {
+                        using (new TcpClient("127.0.0.1", Port))
+                            return true;
+                    }
+                    catch (SocketException)
+                    {
+                        return false;
+                    }
+                });
+            }
+        }
+
+        /// <summary>
+        /// Points the project's connection at this device.
+        /// </summary>
+        public void Connect(ProjectSettings cfg)
+        {
+            cfg.Settings.IsModbusTcpClient = Client == null;
+            cfg.Settings.TCP_Addr = "127.0.0.1";
+            cfg.Settings.TCP_Port = Port;
+            cfg.Settings.RS232_PortName = Client;
+            cfg.Settings.RtuNumber = 1;
+            cfg.Settings.ReadTimeout = 500;
+        }
+
+        /// <summary>
+        /// Changes a holding register at the device, as another master would (TCP only).
+        /// </summary>
+        public void Set(int register, int value)
+        {
+            var client = new GalroRa.Modbus.ModbusTcpClient("127.0.0.1", Port);
+            client.Connect();
+            client.WriteBatchRegister(register, new List<int> { value }, false);
+            client.Disconnect();
+        }
+
+        public static string RepoRoot
+        {
+            get
+            {
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!Directory.Exists(Path.Combine(dir, "stubs")))
+                    dir = Path.GetDirectoryName(dir);
+                return dir;
+            }
+        }
+
+        private void Start(string file, string args)
+        {
+            _processes.Add(Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }));
+        }
+
+        private static void WaitFor(Func<bool> ready)
+        {
+            for (int i = 0; i < 100 && !ready(); i++)
+                Thread.Sleep(100);
+        }
+
+        public void Dispose()
+        {
+            foreach (Process p in Enumerable.Reverse(_processes))
+            {
+                if (!p.HasExited)
+                    p.Kill();
+                p.WaitForExit();
             }
         }
     }
