@@ -12,18 +12,38 @@ namespace ModbusRTUClient
     {
         private void connectionToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            ButtonSetupRTU_OnClick(sender, e);
         }
 
         private void ButtonSetupRTU_OnClick(object sender, EventArgs e)
         {
+            FormConnection dlg = new FormConnection();
+
+            if (dlg.ShowDialog() == DialogResult.OK)
+                UpdateSettingsInfoControls();
+
+            dlg.Dispose();
         }
 
         private void registersToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            ButtonSetupRegisters_OnClick(sender, e);
         }
 
         private void ButtonSetupRegisters_OnClick(object sender, EventArgs e)
         {
+            FormSetupRegisters dlg = new FormSetupRegisters();
+
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                ShowRegisters();
+                UpdatePollButtons();
+
+                // The write dialog's rows hold the registers that were replaced.
+                writeDlg?.ForceRegInfoReload();
+            }
+
+            dlg.Dispose();
         }
 
         private void groupsToolStripMenuItem_Click(object sender, EventArgs e)
