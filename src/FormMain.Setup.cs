@@ -48,26 +48,44 @@ namespace ModbusRTUClient
 
         private void groupsToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            _btnSetupGroups_Click(sender, e);
         }
 
         private void _btnSetupGroups_Click(object sender, EventArgs e)
         {
+            // The dialog changes the groups as it goes, so the list follows however it is closed.
+            FormGroups dlg = new FormGroups();
+            dlg.ShowDialog();
+            dlg.Dispose();
+
+            ShowRegisters();
         }
 
         private void presentationToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            _btnSetupPresentation_Click(sender, e);
         }
 
         private void _btnSetupPresentation_Click(object sender, EventArgs e)
         {
+            FormPresentation dlg = new FormPresentation();
+
+            if (dlg.ShowDialog() == DialogResult.OK)
+                ShowRegisters();
+
+            dlg.Dispose();
         }
 
         private void loggingToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            _btnSetupLogging_Click(sender, e);
         }
 
         private void _btnSetupLogging_Click(object sender, EventArgs e)
         {
+            FormLogging dlg = new FormLogging();
+            dlg.ShowDialog();
+            dlg.Dispose();
         }
 
         private void SelectAll_OnClick(object sender, EventArgs e)

@@ -205,9 +205,7 @@ namespace ModbusRTUClient
                 item.Checked = rtur.Enabled;
 
                 // Gray color text if item is not checked
-                if(item.Checked)
-                    item.ForeColor = Color.Black;
-                else
+                if(!item.Checked)
                     item.ForeColor = Color.Gray;
 
                 _ctrlRegistersDisplay.Items.Add(item);
