@@ -211,6 +211,8 @@ namespace ModbusRTUClient
                 _ctrlRegistersDisplay.Items.Add(item);
                 }
 
+            SortRegisters();
+
 
             int nCheckedItems = 0;
 
