@@ -214,13 +214,13 @@ namespace ModbusRTUClient
                 item.Checked = rtur.Enabled;
 
                 // Gray color text if item is not checked
-                if(item.Checked)
-                    item.ForeColor = Color.Black;
-                else
+                if(!item.Checked)
                     item.ForeColor = Color.Gray;
 
                 _ctrlRegistersDisplay.Items.Add(item);
                 }
+
+            SortRegisters();
 
 
             int nCheckedItems = 0;
