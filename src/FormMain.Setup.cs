@@ -46,7 +46,11 @@ namespace ModbusRTUClient
             FormConnection dlg = new FormConnection();
 
             if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                // The next request connects with the new settings.
+                ReleaseConnection();
                 UpdateSettingsInfoControls();
+            }
 
             dlg.Dispose();
         }
