@@ -1006,6 +1006,13 @@ namespace ModbusRTUClient
             {
             Program.Cfg.SetDefault();
 
+            // The write dialog's rows belong to the project that was open
+            if(writeDlg != null)
+                {
+                writeDlg.Dispose();
+                writeDlg = null;
+                }
+
             // Change Main Window Title
             SetMainWndTitle();
 
