@@ -47,12 +47,12 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs the window's messages until the condition holds or ten seconds pass.
+        /// Runs the window's messages until the condition holds or the time (ms) passes.
         /// </summary>
-        protected static bool WaitUntil(Func<bool> condition)
+        protected static bool WaitUntil(Func<bool> condition, int ms = 10000)
         {
             var watch = Stopwatch.StartNew();
-            while (!condition() && watch.ElapsedMilliseconds < 10000)
+            while (!condition() && watch.ElapsedMilliseconds < ms)
             {
                 Application.DoEvents();
                 Thread.Sleep(20);
@@ -157,14 +157,26 @@ namespace Tests
         }
 
         /// <summary>
-        /// Changes a holding register at the device, as another master would (TCP only).
+        /// Changes holding registers at the device, as another master would (TCP only).
         /// </summary>
-        public void Set(int register, int value)
+        public void Set(int register, params int[] values)
         {
             var client = new GalroRa.Modbus.ModbusTcpClient("127.0.0.1", Port);
             client.Connect();
-            client.WriteBatchRegister(register, new List<int> { value }, false);
+            client.WriteBatchRegister(register, values.ToList(), false);
             client.Disconnect();
+        }
+
+        /// <summary>
+        /// What the device holds, as another master reads it (TCP only).
+        /// </summary>
+        public int[] Read(int register, int count)
+        {
+            var client = new GalroRa.Modbus.ModbusTcpClient("127.0.0.1", Port);
+            client.Connect();
+            int[] values = client.ReadRegisters(register, count, false);
+            client.Disconnect();
+            return values;
         }
 
         public static string RepoRoot

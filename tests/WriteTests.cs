@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Globalization;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -17,54 +14,15 @@ namespace Tests
 {
     public class WriteTests : ProgramTest
     {
-        private Process _device;
-        private int _port;
+        private Device _device;
 
         /// <summary>
         /// Starts the device stand-in on a free port and points the project at it.
         /// </summary>
         private void StartDevice()
         {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            _port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-
-            _device = Process.Start(new ProcessStartInfo("/usr/bin/python3", $"\"{AppDomain.CurrentDomain.BaseDirectory}/../../../../stubs/modbus_device.py\" tcp {_port} --unit 1")
-            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-
-            for (int i = 0; i < 100; i++)
-            {
-                try
-                {
-                    using (new TcpClient("127.0.0.1", _port))
-                        break;
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(100);
-                }
-            }
-
-            Program.Cfg.Settings.IsModbusTcpClient = true;
-            Program.Cfg.Settings.TCP_Addr = "127.0.0.1";
-            Program.Cfg.Settings.TCP_Port = _port;
-            Program.Cfg.CommunicationLogOn = true;
-        }
-
-        private ModbusTcpClient Device()
-        {
-            var c = new ModbusTcpClient("127.0.0.1", _port);
-            c.Connect();
-            return c;
-        }
-
-        private int[] ReadDevice(int address, int count)
-        {
-            ModbusTcpClient c = Device();
-            int[] values = c.ReadRegisters(address, count, false);
-            c.Disconnect();
-            return values;
+            _device = new Device(false);
+            _device.Connect(Program.Cfg);
         }
 
         private RTURegister AddRegister(int address, RegDataType type, int byteOrder = -1)
@@ -74,20 +32,9 @@ namespace Tests
             return r;
         }
 
-        private static bool Pump(Func<bool> until, int ms = 5000)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!until() && watch.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return until();
-        }
-
         private static void WaitForWrites(FormMain form)
         {
-            Assert.True(Pump(() => Get<int>(form, "_writesRunning") == 0));
+            Assert.True(WaitUntil(() => Get<int>(form, "_writesRunning") == 0));
         }
 
         private static string Log(FormMain form)
@@ -119,7 +66,7 @@ namespace Tests
             Row<Button>(dlg, "btnWrite0").PerformClick();
             WaitForWrites(form);
 
-            Assert.Equal(new[] { 0xBEEF }, ReadDevice(40002, 1));
+            Assert.Equal(new[] { 0xBEEF }, _device.Read(40002, 1));
             Assert.Contains("The value was written successfully.", Log(form));
         }
 
@@ -140,11 +87,10 @@ namespace Tests
             Button start = Get<Button>(dlg, "_btnStartWrite"), stop = Get<Button>(dlg, "_btnStopWrite");
             start.PerformClick();
             int[] written = { 0xFFFB, 10, 0 };
-            Assert.True(Pump(() => ReadDevice(40001, 3).SequenceEqual(written)));
+            Assert.True(WaitUntil(() => _device.Read(40001, 3).SequenceEqual(written)));
 
-            ModbusTcpClient device = Device();
-            device.WriteBatchRegister(40001, new List<int> { 1, 2 }, false);
-            Assert.True(Pump(() => ReadDevice(40001, 3).SequenceEqual(written), 2500));
+            _device.Set(40001, 1, 2);
+            Assert.True(WaitUntil(() => _device.Read(40001, 3).SequenceEqual(written), 2500));
 
             stop.PerformClick();
             WaitForWrites(form);
@@ -152,10 +98,9 @@ namespace Tests
             Assert.False(stop.Enabled);
             Assert.EndsWith("Periodic writing stopped.\r\n", Log(form));
 
-            device.WriteBatchRegister(40001, new List<int> { 1, 2 }, false);
-            device.Disconnect();
-            Pump(() => false, 1500);
-            Assert.Equal(new[] { 1, 2, 0 }, ReadDevice(40001, 3));
+            _device.Set(40001, 1, 2);
+            WaitUntil(() => false, 1500);
+            Assert.Equal(new[] { 1, 2, 0 }, _device.Read(40001, 3));
         }
 
         [Fact]
@@ -197,7 +142,7 @@ namespace Tests
             form.WriteRegister(r, value.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
             WaitForWrites(form);
 
-            Assert.Equal(registers, ReadDevice(40011, registers.Length));
+            Assert.Equal(registers, _device.Read(40011, registers.Length));
         }
 
         [Theory]
@@ -213,7 +158,7 @@ namespace Tests
             form.WriteRegister(r, "305419896");
             WaitForWrites(form);
 
-            Assert.Equal(new[] { 0x1234, 0x5678 }, ReadDevice(40021, 2));
+            Assert.Equal(new[] { 0x1234, 0x5678 }, _device.Read(40021, 2));
             var sent = Log(form).Split('\n').Where(l => l.Contains("TX:"))
                 .Select(l => Convert.ToByte(l.Substring(l.IndexOf("TX:") + 3).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)[7], 16));
             Assert.Equal(functions, sent);
@@ -275,11 +220,7 @@ namespace Tests
 
         public override void Dispose()
         {
-            if (_device != null && !_device.HasExited)
-            {
-                _device.Kill();
-                _device.WaitForExit();
-            }
+            _device?.Dispose();
             base.Dispose();
         }
     }
