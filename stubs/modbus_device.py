@@ -3,15 +3,21 @@
 
 Serves holding and input registers, offsets 0..9999, as one unit id, over Modbus TCP or RTU:
   /usr/bin/python3 modbus_device.py tcp PORT [--unit N] [--set 40001=123 ...]
-  /usr/bin/python3 modbus_device.py rtu /dev/ttyX [--baud 9600] [--unit N] [--set 30005=7 ...]
+  /usr/bin/python3 modbus_device.py rtu /dev/ttyX [--baud 9600] [--unit N] [--peer PTY] [--set 30005=7 ...]
+With no arguments it serves tcp 5020 (MB Client's Tools > MB Simulator starts it so).
 --set takes register numbers: 4xxxx holding (offset = number - 40001), 3xxxx input (number - 30001).
-Other unit ids get no answer; an address past 9999 gets Modbus exception 2 (illegal data address).
+Other unit ids get no answer, nor does any request while the program's end of a pty pair (--peer)
+is set to another baud rate than --baud, as on a real line. An address past 9999 gets Modbus
+exception 2 (illegal data address).
 Needs Debian's python3-pymodbus (3.0).
 """
 import argparse
+import os
+import termios
 
 from pymodbus.datastore import (ModbusSequentialDataBlock, ModbusServerContext,
                                 ModbusSlaveContext)
+from pymodbus.exceptions import NoSuchSlaveException
 from pymodbus.server import StartSerialServer, StartTcpServer
 from pymodbus.transaction import ModbusRtuFramer, ModbusSocketFramer
 
@@ -20,12 +26,27 @@ SIZE = 10000
 PRESETS = {45001: 64, 45002: 0}
 
 
+class LineContext(ModbusServerContext):
+    """Answers only while the peer end of the pty pair runs at the device's baud rate."""
+
+    def __init__(self, peer, baud, **kwargs):
+        super().__init__(**kwargs)
+        self.peer = os.open(peer, os.O_RDONLY | os.O_NOCTTY | os.O_NONBLOCK)
+        self.speed = getattr(termios, f"B{baud}")
+
+    def __getitem__(self, unit):
+        if termios.tcgetattr(self.peer)[5] != self.speed:
+            raise NoSuchSlaveException(unit)
+        return super().__getitem__(unit)
+
+
 def main():
     ap = argparse.ArgumentParser(description="Modbus device stand-in")
-    ap.add_argument("mode", choices=["tcp", "rtu"])
-    ap.add_argument("where", help="TCP port (tcp) or serial line path (rtu)")
+    ap.add_argument("mode", nargs="?", default="tcp", choices=["tcp", "rtu"])
+    ap.add_argument("where", nargs="?", default="5020", help="TCP port (tcp) or serial line path (rtu)")
     ap.add_argument("--unit", type=int, default=1)
     ap.add_argument("--baud", type=int, default=9600)
+    ap.add_argument("--peer", help="rtu: the program's end of the pty pair")
     ap.add_argument("--set", action="append", default=[], metavar="REG=VALUE")
     args = ap.parse_args()
 
@@ -42,7 +63,11 @@ def main():
         block.setValues(offset, [value])
 
     slave = ModbusSlaveContext(hr=holding, ir=inputs, zero_mode=True)
-    context = ModbusServerContext(slaves={args.unit: slave}, single=False)
+    slaves = {args.unit: slave}
+    if args.peer:
+        context = LineContext(args.peer, args.baud, slaves=slaves, single=False)
+    else:
+        context = ModbusServerContext(slaves=slaves, single=False)
     if args.mode == "tcp":
         print(f"Modbus TCP device, unit {args.unit}, on 127.0.0.1:{args.where}", flush=True)
         StartTcpServer(context=context, address=("127.0.0.1", int(args.where)),
