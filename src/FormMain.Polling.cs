@@ -226,10 +226,12 @@ namespace ModbusRTUClient
 
         /// <summary>
         /// While polling, the commands that would talk to the device or change the registers are off.
+        /// The tools that talk to the device are off too; their dialogs are modal, so polling waits for them.
         /// </summary>
         private void SetPollingCommands(bool polling)
         {
-            foreach (ToolStripItem item in new ToolStripItem[] { _btnStartPoll, _btnUpdateValues, _btnUpdateSelectedValues, _btnWriteRegister, _btnOpenProject, _btnSetupRtu, _btnSetupRegisters })
+            foreach (ToolStripItem item in new ToolStripItem[] { _btnStartPoll, _btnUpdateValues, _btnUpdateSelectedValues, _btnWriteRegister, _btnOpenProject, _btnSetupRtu, _btnSetupRegisters,
+                portScannerToolStripMenuItem, quickReadToolStripMenuItem, wiPOM20ToolsToolStripMenuItem })
                 SetEnable(item, !polling);
 
             SetEnable(_btnStopPoll, polling);

@@ -444,6 +444,8 @@ namespace ModbusRTUClient
 
         private void UpdateTextRegisterValue(RTURegister r, string value)
             {
+            if(ToQuickRead(r, null, null, null)) return;
+
             if(this.InvokeRequired)
                 {
                 this.Invoke(new MethodInvoker(delegate { UpdateTextRegisterValue(r, value); }));
@@ -457,6 +459,8 @@ namespace ModbusRTUClient
 
         private void UpdateIntRegisterValue(RTURegister r, long value)
             {
+            if(ToQuickRead(r, null, null, value)) return;
+
             if(this.InvokeRequired)
                 {
                 this.Invoke(new MethodInvoker(delegate { UpdateIntRegisterValue(r, value); }));
@@ -489,6 +493,8 @@ namespace ModbusRTUClient
 
         private void UpdateFloatRegisterValue(RTURegister r, float value)
             {
+            if(ToQuickRead(r, null, value, null)) return;
+
             if(this.InvokeRequired)
                 {
                 this.Invoke(new MethodInvoker(delegate { UpdateFloatRegisterValue(r, value); }));
@@ -529,6 +535,8 @@ namespace ModbusRTUClient
 
         private void UpdateDoubleRegisterValue(RTURegister r, double value)
             {
+            if(ToQuickRead(r, value, null, null)) return;
+
             if(this.InvokeRequired)
                 {
                 this.Invoke(new MethodInvoker(delegate { UpdateDoubleRegisterValue(r, value); }));
