@@ -97,50 +97,74 @@ namespace Tests
 namespace Tests
 {
     /// <summary>
-    /// The Modbus device stand-in (stubs/modbus_device.py) as unit 1, over TCP on a free port of this
-    /// machine, or over RTU on one end of a socat pty pair (Client is the other end).
+    /// The Modbus device stand-in (stubs/modbus_device.py) over TCP on a free port of this machine, or
+    /// over RTU on one end of a socat pty pair (Client is the other end), where it answers only while
+    /// the client's end runs at its baud rate.
     /// </summary>
     public sealed class Device : IDisposable
     {
+        public static readonly string Stub = Path.Combine(RepoRoot, "stubs", "modbus_device.py");
+
         private readonly List<Process> _processes = new List<Process>();
         public readonly int Port;
         public readonly string Client;
 
         public Device(bool rtu, params string[] registers)
+            : this(rtu ? 9600 : 0, 1, registers)
         {
-            string script = Path.Combine(RepoRoot, "stubs", "modbus_device.py");
+        }
+
+        /// <summary>
+        /// Baud 0: TCP. Unit 0: the pty pair alone, with no device on it.
+        /// </summary>
+        public Device(int baud, int unit, params string[] registers)
+        {
             string sets = string.Concat(registers.Select(r => " --set " + r));
 
-            if (rtu)
+            if (baud > 0)
             {
                 string pty = Path.Combine(Path.GetTempPath(), "mbclient-pty-" + Guid.NewGuid().ToString("N").Substring(0, 8));
                 Client = pty + "-client";
                 Start("socat", string.Format("pty,raw,echo=0,link={0}-device pty,raw,echo=0,link={1}", pty, Client));
                 WaitFor(() => File.Exists(Client) && File.Exists(pty + "-device"));
-                Start("/usr/bin/python3", string.Format("{0} rtu {1}-device{2}", script, pty, sets));
-                Thread.Sleep(1500);
+
+                if (unit > 0)
+                {
+                    Start("/usr/bin/python3", string.Format("{0} rtu {1}-device --baud {2} --unit {3} --peer {4}{5}", Stub, pty, baud, unit, Client, sets));
+                    Thread.Sleep(1500);
+                }
             }
             else
             {
-                var listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
-                Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-                listener.Stop();
-
-                Start("/usr/bin/python3", string.Format("{0} tcp {1}{2}", script, Port, sets));
-                WaitFor(() =>
-                {
-                    try
-                    {
-                        using (new TcpClient("127.0.0.1", Port))
-                            return true;
-                    }
-                    catch (SocketException)
-                    {
-                        return false;
-                    }
-                });
+                Port = FreePort();
+                Start("/usr/bin/python3", string.Format("{0} tcp {1} --unit {2}{3}", Stub, Port, unit, sets));
+                WaitForPort(Port);
             }
+        }
+
+        public static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        public static void WaitForPort(int port)
+        {
+            WaitFor(() =>
+            {
+                try
+                {
+                    using (new TcpClient("127.0.0.1", port))
+                        return true;
+                }
+                catch (SocketException)
+                {
+                    return false;
+                }
+            });
         }
 
         /// <summary>
@@ -192,7 +216,10 @@ namespace Tests
 
         private void Start(string file, string args)
         {
-            _processes.Add(Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }));
+            Process p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            p.BeginOutputReadLine();
+            p.BeginErrorReadLine();
+            _processes.Add(p);
         }
 
         private static void WaitFor(Func<bool> ready)

@@ -17,111 +17,14 @@ namespace Tests
     public class ToolsTests : ProgramTest, IClassFixture<ToolsTests.TcpDeviceFixture>
     {
         /// <summary>
-        /// The device stand-in (stubs/modbus_device.py) in a process of its own, over TCP or on a pty pair.
-        /// </summary>
-        public sealed class Device : IDisposable
-        {
-            public static readonly string Stub = FindStub();
-            private readonly List<Process> _processes = new List<Process>();
-
-            public int Port;
-            /// <summary>The program's end of the pty pair.</summary>
-            public string Line;
-
-            private static string FindStub()
-            {
-                for (var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); ; dir = dir.Parent)
-                {
-                    string stub = Path.Combine(dir.FullName, "stubs", "modbus_device.py");
-                    if (File.Exists(stub))
-                        return stub;
-                }
-            }
-
-            public static int FreePort()
-            {
-                var l = new TcpListener(IPAddress.Loopback, 0);
-                l.Start();
-                int port = ((IPEndPoint)l.LocalEndpoint).Port;
-                l.Stop();
-                return port;
-            }
-
-            public Process Run(string file, string args)
-            {
-                Process p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-                p.BeginOutputReadLine();
-                p.BeginErrorReadLine();
-                _processes.Add(p);
-                return p;
-            }
-
-            public static void WaitForPort(int port)
-            {
-                for (int i = 0; i < 100; i++)
-                {
-                    try
-                    {
-                        using (new TcpClient("127.0.0.1", port))
-                            return;
-                    }
-                    catch (SocketException)
-                    {
-                        Thread.Sleep(50);
-                    }
-                }
-            }
-
-            public static Device Tcp(string sets)
-            {
-                var d = new Device { Port = FreePort() };
-                d.Run("/usr/bin/python3", $"\"{Stub}\" tcp {d.Port} {sets}");
-                WaitForPort(d.Port);
-                return d;
-            }
-
-            /// <summary>
-            /// A pty pair in the folder; with a unit, the device serves the other end at the baud rate.
-            /// </summary>
-            public static Device Rtu(string folder, int baud = 0, int unit = 0)
-            {
-                var d = new Device { Line = Path.Combine(folder, "ttyClient") };
-                string dev = Path.Combine(folder, "ttyDevice");
-                d.Run("socat", $"pty,raw,echo=0,link={dev} pty,raw,echo=0,link={d.Line}");
-                for (int i = 0; i < 100 && !(File.Exists(dev) && File.Exists(d.Line)); i++)
-                    Thread.Sleep(20);
-
-                if (unit > 0)
-                {
-                    var ready = new ManualResetEventSlim();
-                    Process p = d.Run("/usr/bin/python3", $"\"{Stub}\" rtu {dev} --baud {baud} --unit {unit} --peer {d.Line} --set 40001=123");
-                    p.OutputDataReceived += (s, e) => ready.Set();
-                    ready.Wait(5000);
-                    Thread.Sleep(300);
-                }
-                return d;
-            }
-
-            public void Dispose()
-            {
-                foreach (Process p in _processes)
-                {
-                    if (!p.HasExited)
-                        p.Kill();
-                    p.WaitForExit();
-                }
-            }
-        }
-
-        /// <summary>
         /// One TCP device for the tests that only read it or write the logger's file registers.
         /// </summary>
         public sealed class TcpDeviceFixture : IDisposable
         {
-            public readonly Device Device = Device.Tcp(
-                "--set 40001=0x3FC0 --set 40003=0xC010 --set 40005=0x42C8 --set 40010=4660 --set 40011=65535 " +
-                "--set 40022=0x3FC0 --set 40023=0xC03F --set 40030=0xFFFE --set 40031=0xFFFF --set 40032=0xFFF0 " +
-                "--set 40033=0x7856 --set 40034=0x3412 --set 40040=0x4004");
+            public readonly Device Device = new Device(false,
+                "40001=0x3FC0", "40003=0xC010", "40005=0x42C8", "40010=4660", "40011=65535",
+                "40022=0x3FC0", "40023=0xC03F", "40030=0xFFFE", "40031=0xFFFF", "40032=0xFFF0",
+                "40033=0x7856", "40034=0x3412", "40040=0x4004");
 
             public void Dispose()
             {
@@ -157,13 +60,7 @@ namespace Tests
 
         private static void WaitFor(Func<bool> done, int ms = 10000)
         {
-            var watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.True(done());
+            Assert.True(WaitUntil(done, ms));
         }
 
         private static void Click(Form form, string handler)
@@ -205,16 +102,16 @@ namespace Tests
         [Fact]
         public void ScanFindsTheDeviceAtItsBaudRateAndRtuNumberOnly()
         {
-            Device d = Own(Device.Rtu(Folder, 19200, 2));
+            Device d = Own(new Device(19200, 2, "40001=123"));
             FormMain form = Open();
-            FormPortScanner scanner = OpenScanner(form, d.Line, "9600", "19200");
+            FormPortScanner scanner = OpenScanner(form, d.Client, "9600", "19200");
             Get<NumericUpDown>(scanner, "_ctrlRtuTo").Value = 3;
 
             Click(scanner, "_btnStart_Click");
             WaitFor(() => Get<Button>(scanner, "_btnStart").Enabled);
 
             ListViewItem found = Assert.Single(Get<ListView>(scanner, "_ctrlDevices").Items.Cast<ListViewItem>());
-            Assert.Equal(new[] { d.Line, "19200", "2", "Register 40001 = 123" }, found.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+            Assert.Equal(new[] { d.Client, "19200", "2", "Register 40001 = 123" }, found.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
             Assert.Equal(6, Get<ProgressBar>(scanner, "_ctrlProgress").Value);
             Assert.Equal("Scan finished.", Get<Label>(scanner, "_ctrlCurrent").Text);
         }
@@ -222,15 +119,15 @@ namespace Tests
         [Fact]
         public void ScanReportsAPortThatDoesNotOpenAndStopsWhenTold()
         {
-            Device d = Own(Device.Rtu(Folder));
+            Device d = Own(new Device(9600, 0));
             FormMain form = Open();
-            FormPortScanner scanner = OpenScanner(form, d.Line, "9600");
+            FormPortScanner scanner = OpenScanner(form, d.Client, "9600");
             string missing = Path.Combine(Folder, "ttyMissing");
             Get<CheckedListBox>(scanner, "_ctrlPorts").Items.Add(missing, true);
             Get<NumericUpDown>(scanner, "_ctrlRtuTo").Value = 247;
 
             Click(scanner, "_btnStart_Click");
-            WaitFor(() => Get<Label>(scanner, "_ctrlCurrent").Text.StartsWith("Trying " + d.Line));
+            WaitFor(() => Get<Label>(scanner, "_ctrlCurrent").Text.StartsWith("Trying " + d.Client));
             Click(scanner, "_btnStop_Click");
             WaitFor(() => Get<Button>(scanner, "_btnStart").Enabled);
 
@@ -418,7 +315,7 @@ namespace Tests
         [InlineData(48, "ERROR: Inner Exception: ERROR: Transaction Size is not sector aligned.")]
         public void WipomTestRefusesATransactionSizeThatDoesNotFitTheSector(int registers, string error)
         {
-            string[] log = LoggerTest(0, 0x11, port: Own(Device.Tcp("--set 45001=" + registers)).Port);
+            string[] log = LoggerTest(0, 0x11, port: Own(new Device(false, "45001=" + registers)).Port);
 
             Assert.Contains("ERROR: TestLogger failed.", log);
             Assert.Contains(error, log);
