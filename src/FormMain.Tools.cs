@@ -76,6 +76,7 @@ namespace ModbusRTUClient
             using (var dlg = new FormWipom2Tools(this))
                 dlg.ShowDialog(this);
         }
+
         private const int WRTU2_MODBUS_FILE_SYSTEM_TRANSACTION_SIZE_REGISTER = 45001;
         private const int WRTU2_GEN2_MODBUS_FILE_SYSTEM_BANK_NUMBER_REGISTER = 45003;
         private const int WRTU2_MODBUS_FILE_SYSTEM_FILE_REGISTER = 45101;
