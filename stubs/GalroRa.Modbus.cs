@@ -5,6 +5,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Ports;
+using System.Linq;
+using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
@@ -389,10 +391,22 @@ namespace GalroRa.Modbus
             var client = new TcpClient();
             try
             {
-                IAsyncResult ar = client.BeginConnect(_host, _port, null, null);
-                if (!ar.AsyncWaitHandle.WaitOne(ReadTimeout))
+                // A non-blocking connect waited for on this thread: a busy thread pool cannot delay it.
+                IPAddress address = Dns.GetHostAddresses(_host).First(a => a.AddressFamily == AddressFamily.InterNetwork);
+                client.Client.Blocking = false;
+                try
+                {
+                    client.Client.Connect(address, _port);
+                }
+                catch (SocketException ex) when (ex.SocketErrorCode == SocketError.WouldBlock || ex.SocketErrorCode == SocketError.InProgress)
+                {
+                }
+                if (!client.Client.Poll(ReadTimeout * 1000, SelectMode.SelectWrite))
                     throw new SocketException((int)SocketError.TimedOut);
-                client.EndConnect(ar);
+                var error = (SocketError)(int)client.Client.GetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Error);
+                if (error != SocketError.Success)
+                    throw new SocketException((int)error);
+                client.Client.Blocking = true;
                 client.NoDelay = true;
                 _stream = client.GetStream();
                 _stream.ReadTimeout = ReadTimeout;

@@ -84,7 +84,7 @@ namespace Tests
             r.Group = "Default";
             Program.Cfg.Registers.Add(r);
             Call(_form, "ShowRegisters");
-            Assert.True(((System.Threading.Tasks.Task<bool>)Call(_form, "PrepareConnection")).Result);
+            Assert.True(((System.Threading.Tasks.Task<bool>)Call(_form, "PrepareConnection")).Result, Get<TextBox>(_form, "_ctrlCommandsLog").Text);
 
             Call(_form, "ReadRegister", r);
 
