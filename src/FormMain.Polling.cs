@@ -253,18 +253,27 @@ namespace ModbusRTUClient
 
             Task.Run(() =>
             {
-                while (!token.IsCancellationRequested)
-                {
-                    if (PrepareConnection().Result)
-                        ReadRegisters(Program.Cfg.Registers.Cast<RTURegister>().Where(r => r.Enabled).ToList(), token);
+                ReadUntilCancelled(() => Program.Cfg.Registers.Cast<RTURegister>().Where(r => r.Enabled).ToList(), () => Program.Cfg.Settings.PollingInterval, token);
 
-                    token.WaitHandle.WaitOne(Program.Cfg.Settings.PollingInterval);
-                }
-
-                ReleaseConnection();
                 SetPollingCommands(false);
                 AddLog("Polling stopped.");
             });
+        }
+
+        /// <summary>
+        /// Reads the registers every interval (ms) until cancelled, then releases the connection.
+        /// </summary>
+        private void ReadUntilCancelled(Func<List<RTURegister>> registers, Func<int> interval, CancellationToken token)
+        {
+            while (!token.IsCancellationRequested)
+            {
+                if (PrepareConnection().Result)
+                    ReadRegisters(registers(), token);
+
+                token.WaitHandle.WaitOne(interval());
+            }
+
+            ReleaseConnection();
         }
 
         private void ButtonStopPoll_OnClick(object sender, EventArgs e)

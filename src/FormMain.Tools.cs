@@ -114,18 +114,7 @@ namespace ModbusRTUClient
             QuickReadValueProc = updateValue;
             ExternalAddLogProc = addLog;
 
-            Task.Run(() =>
-            {
-                while (!token.IsCancellationRequested)
-                {
-                    if (PrepareConnection().Result)
-                        ReadRegisters(registers, token);
-
-                    token.WaitHandle.WaitOne(Program.Cfg.QuickReadInterval);
-                }
-
-                ReleaseConnection();
-            });
+            Task.Run(() => ReadUntilCancelled(() => registers, () => Program.Cfg.QuickReadInterval, token));
         }
 
         public void StopQuickReading(FormQuickRead form)
