@@ -180,8 +180,18 @@ namespace ModbusRTUClient
             {
                 e.NewValue = e.CurrentValue;
 
-                MessageBox.Show(string.Format("The demo version polls at most {0} registers.", ProjectSettings.DemoMode_Max_Registers),
-                    "MB Client", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                // Mono's list view checks the row whatever NewValue says: the row is not enabled
+                // meanwhile, and is unchecked again once the event has ended, before the message.
+                ListViewItem item = _ctrlRegistersDisplay.Items[e.Index];
+                _ctrlRegistersDisplay.ItemChecked -= RegistersDisplay_OnItemChecked;
+                BeginInvoke((Action)(() =>
+                {
+                    _ctrlRegistersDisplay.ItemChecked += RegistersDisplay_OnItemChecked;
+                    item.Checked = false;
+
+                    MessageBox.Show(string.Format("The demo version polls at most {0} registers.", ProjectSettings.DemoMode_Max_Registers),
+                        "MB Client", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }));
             }
         }
 

@@ -172,6 +172,36 @@ namespace Tests
         }
 
         [Fact]
+        public void ANewGroupThatExistsOrIsCancelledLeavesARealGroupSelected()
+        {
+            Program.Cfg.MergeGroup("Boiler");
+            Program.Cfg.LastGroup = "Boiler";
+            var dlg = LoadedAddRegister(new FormSetupRegisters());
+            ComboBox group = Get<ComboBox>(dlg, "_ctrlRegsiterGroup");
+
+            // A name that exists: the message is closed and that group is selected.
+            using (AnswerDialogs(f =>
+            {
+                if (f is FormAddGroup)
+                {
+                    Get<TextBox>(f, "_ctrlGroupName").Text = "Default";
+                    Call(f, "OK_OnClick", f, EventArgs.Empty);
+                }
+                else f.Close();
+            }))
+                group.SelectedIndex = 1;
+            Assert.Equal("Default", group.SelectedItem);
+            Assert.Equal("Default", Program.Cfg.LastGroup);
+
+            // Cancelled: the group selected before.
+            group.SelectedIndex = group.Items.IndexOf("Boiler");
+            using (AnswerDialogs(f => f.Close()))
+                group.SelectedIndex = 1;
+            Assert.Equal("Boiler", group.SelectedItem);
+            Assert.Equal("Boiler", Program.Cfg.LastGroup);
+        }
+
+        [Fact]
         public void GroupsRenamedAndRemovedTakeTheirRegistersAlong()
         {
             FormMain form = OpenMainWindow();
@@ -273,6 +303,16 @@ namespace Tests
             Assert.Equal(new[] { true, true, true, true, true, false, false }, list.Items.Cast<ListViewItem>().Select(i => i.Checked));
             Assert.Equal(5, Program.Cfg.getEnableRegistors());
             Assert.Equal(Color.Gray, list.Items[6].ForeColor);
+
+            // A click on a sixth check box, as the list view makes it; the message is closed.
+            using (AnswerDialogs(f => f.Close()))
+            {
+                list.Items[5].Checked = true;
+                WaitUntil(() => !list.Items[5].Checked, 3000);
+            }
+            Assert.False(list.Items[5].Checked);
+            Assert.False(((RTURegister)list.Items[5].Tag).Enabled);
+            Assert.Equal(Color.Gray, list.Items[5].ForeColor);
 
             // At the limit a row can still be unchecked, and then another checked.
             var uncheck = new ItemCheckEventArgs(0, CheckState.Unchecked, CheckState.Checked);

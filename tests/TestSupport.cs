@@ -60,6 +60,22 @@ namespace Tests
             return condition();
         }
 
+        /// <summary>
+        /// Answers the modal windows that the program opens (dialogs and message boxes) while a
+        /// call runs: every 100 ms each of them is handed to answer.
+        /// </summary>
+        protected static System.Windows.Forms.Timer AnswerDialogs(Action<Form> answer)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    answer(f);
+            };
+            timer.Start();
+            return timer;
+        }
+
         protected static object Call(object target, string method, params object[] args)
         {
             MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
