@@ -318,7 +318,13 @@ namespace ModbusRTUClient
                 FormAddGroup formAddGroup = new FormAddGroup();
                 if (formAddGroup.ShowDialog() == DialogResult.OK)
                     group = formAddGroup.NewGroup;
-                else return;
+                else
+                {
+                    // Back to the group selected before, which LastGroup holds.
+                    int last = _ctrlRegsiterGroup.Items.IndexOf(Program.Cfg.LastGroup);
+                    _ctrlRegsiterGroup.SelectedIndex = last > 1 ? last : 0;
+                    return;
+                }
                 if (_ctrlRegsiterGroup.Items.IndexOf(group) < 0)
                 {
                     _ctrlRegsiterGroup.Items.Add(group);
@@ -327,8 +333,11 @@ namespace ModbusRTUClient
                     Program.Cfg.MergeGroup(group); //обновление списка групп.
                 }
                 else
+                {
                     MessageBox.Show("Invalid duplicate group name.", "MB Client", MessageBoxButtons.OK,
                         MessageBoxIcon.Hand);
+                    _ctrlRegsiterGroup.SelectedIndex = _ctrlRegsiterGroup.Items.IndexOf(group);
+                }
             }
 
             // The group selected last becomes the default group for the next new register.
