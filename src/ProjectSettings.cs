@@ -65,6 +65,15 @@ namespace ModbusRTUClient
     public int RegisterAddressBase;
     public bool RegisterAddress6Digits;
 
+	private static Color ColorFromName(string name)
+	{
+	    int argb;
+	    Color color = Color.FromName(name);
+	    if (!color.IsKnownColor && int.TryParse(name, System.Globalization.NumberStyles.HexNumber, null, out argb))
+	        color = Color.FromArgb(argb);
+	    return color;
+	}
+
 	public static string GetByteOrderText(RegDataType dataType, int byteOrderIndex)
 	{
 	    // The index selects from the four-entry table for 32-bit types and from the eight-entry
@@ -290,9 +299,9 @@ namespace ModbusRTUClient
         {
           foreach ( XElement xColorMap in xoptions.Element( "RegisterColorMap" ).Elements( "ColorMap" ) )
           {
-            // Colours are saved by Color.Name and restored with Color.FromName, so both named and
-            // non-named colours round-trip through their name text.
-            RegisterColorMap.Add( xColorMap.Element( "Name" ).Value, Color.FromName( xColorMap.Element( "Color" ).Value ) );
+            // Colours are saved by Color.Name: a named colour's name, or the ARGB value in hex for
+            // a colour without one. ColorFromName reads both back.
+            RegisterColorMap.Add( xColorMap.Element( "Name" ).Value, ColorFromName( xColorMap.Element( "Color" ).Value ) );
           }
         }
 
@@ -300,7 +309,7 @@ namespace ModbusRTUClient
         {
           foreach ( XElement xColorMap in xoptions.Element( "GroupColorMap" ).Elements( "ColorMap" ) )
           {
-            GroupColorMap.Add( xColorMap.Element( "Name" ).Value, Color.FromName( xColorMap.Element( "Color" ).Value ) );
+            GroupColorMap.Add( xColorMap.Element( "Name" ).Value, ColorFromName( xColorMap.Element( "Color" ).Value ) );
           }
         }
 
@@ -567,7 +576,7 @@ namespace ModbusRTUClient
 			    cm.Add(new XElement("Name", k));
 			    
 			    Color _c = (Color)RegisterColorMap[k];
-			    // Only Color.Name is stored, which is what Color.FromName reads back on load.
+			    // Only Color.Name is stored, which is what ColorFromName reads back on load.
 			    cm.Add(new XElement("Color", _c.Name));
 			    
 			    cmOdm.Add(cm);

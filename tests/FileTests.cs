@@ -20,6 +20,8 @@ namespace Tests
             cfg.Registers.Add(new RTURegister { Alias = "Temp", Address = 40001, ValueType = RegDataType.Float, Group = "Boiler", Scaling = new ScalingInfo { a = 2, b = 1 } });
             cfg.Registers.Add(new RTURegister { Alias = "Mode", Address = 40003, Group = "Default", ValueMap = new Hashtable { { "1", "Auto" } } });
             cfg.GroupColorMap.Add("Boiler", Color.Red);
+            cfg.RegisterColorMap.Add("Temp(40001)", Color.FromArgb(255, 128, 0));
+            cfg.CommunicationLogOn = false;
             cfg.PredefinedValues.Add(new PredefinedValue { Address = 40003, Radix = RadixOption.Hex, Value = "1F", autoWrite = true });
             cfg.QuickReadRegisters.Add(new RTURegister { Address = 30001, ValueType = RegDataType.Int32, ByteOrderFormat = 2 });
             cfg.Settings.IsModbusTcpClient = true;
@@ -65,6 +67,7 @@ namespace Tests
 
             Call(form, "MM_File_NewProject_OnClick", form, null);
             Assert.Empty(Program.Cfg.Registers);
+            Assert.False(Get<SplitContainer>(form, "_ctrlSplitHorizontal").Panel2Collapsed);
 
             var recent = Get<ToolStripMenuItem>(form, "recentProjectsToolStripMenuItem");
             recent.DropDownItems[0].PerformClick();
@@ -78,9 +81,16 @@ namespace Tests
             Assert.Equal(2f, temp.Scaling.a);
             Assert.Equal("Auto", ((RTURegister)cfg.Registers[1]).ValueMap["1"]);
             Assert.Equal(Color.Red.Name, ((Color)cfg.GroupColorMap["Boiler"]).Name);
+            Assert.Equal(Color.FromArgb(255, 128, 0).ToArgb(), ((Color)cfg.RegisterColorMap["Temp(40001)"]).ToArgb());
             Assert.Equal("1F", cfg.PredefinedValues.Single().Value);
             Assert.Equal(2, cfg.QuickReadRegisters.Single().ByteOrderFormat);
             Assert.Equal("MB Client v. " + Program.AppCfg.SoftwareVersion + " - [second.rtu] *** DEMO VERSION ***", form.Text);
+            Assert.True(Get<SplitContainer>(form, "_ctrlSplitHorizontal").Panel2Collapsed);
+            Assert.False(Get<ToolStripButton>(form, "_btnToggleLog").Checked);
+
+            Call(form, "MM_File_CloseProject_OnClick", form, null);
+            Assert.Equal("RTU: 1   <COM1  9600,8,None,1>", Get<ToolStripStatusLabel>(form, "_ctrlStatusBar").Text);
+            Assert.False(Get<SplitContainer>(form, "_ctrlSplitHorizontal").Panel2Collapsed);
         }
     }
 }
