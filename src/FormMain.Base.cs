@@ -81,7 +81,6 @@ namespace ModbusRTUClient
                 MM_File_NewProject_OnClick(sender, e);
 
             ReloadRecentFiles();
-            ShowLogPane();
         }
 
         /// <summary>

@@ -919,6 +919,7 @@ namespace ModbusRTUClient
 
             // Settings Info
             UpdateSettingsInfoControls();
+            ShowLogPane();
 
             // Monitoring Registers
             ShowRegisters();
@@ -1026,6 +1027,7 @@ namespace ModbusRTUClient
 
             // Settings Info
             UpdateSettingsInfoControls();
+            ShowLogPane();
 
             // Monitoring Registers
             ShowRegisters();
@@ -1050,6 +1052,10 @@ namespace ModbusRTUClient
 
             // Change Main Window Title
             SetMainWndTitle();
+
+            // Settings Info
+            UpdateSettingsInfoControls();
+            ShowLogPane();
 
             // Buttons
             UpdatePollButtons();
