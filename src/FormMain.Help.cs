@@ -81,7 +81,11 @@ namespace ModbusRTUClient
                 return "Cannot reach the update address " + address + ":\n\n" + ex.Message;
             }
 
-            if (new Version(newest) > new Version(Program.AppCfg.SoftwareVersion))
+            Version version;
+            if (!Version.TryParse(newest, out version))
+                return "The update address " + address + " gave no version number: " + newest;
+
+            if (version > new Version(Program.AppCfg.SoftwareVersion))
                 return "A newer version is available: " + newest;
 
             return Program.AppCfg.Title + " v. " + Program.AppCfg.SoftwareVersion + " is up to date.";

@@ -83,12 +83,13 @@ namespace Tests
         }
 
         [Fact]
-        public void CheckForUpdateReportsAStoppedServerAndAnEmptyAddress()
+        public void CheckForUpdateReportsAnEmptyAddressABadAnswerAndAStoppedServer()
         {
             FormMain form = OpenMainWindow();
             Assert.Equal("No update address is set (Tools > Options).", Call(form, "CheckForUpdate"));
 
-            StartUpdateServer("1.0.0");
+            StartUpdateServer("not-a-version");
+            Assert.Equal("The update address " + Program.AppCfg.UpdateAddress + " gave no version number: not-a-version", Call(form, "CheckForUpdate"));
             StopUpdateServer();
 
             Assert.StartsWith("Cannot reach the update address " + Program.AppCfg.UpdateAddress, (string)Call(form, "CheckForUpdate"));
