@@ -50,7 +50,7 @@ namespace ModbusRTUClient
             {
             if(this.InvokeRequired)
                 {
-                this.Invoke(new MethodInvoker(delegate { AddLog(message); }));
+                this.Invoke(new MethodInvoker(delegate { AddLog(message, stackTrace); }));
                 return;
                 }
 
@@ -102,7 +102,7 @@ namespace ModbusRTUClient
 
             try
                 {
-                WriteToCommLogFile(msg);
+                WriteToCommLogFile("{0}", msg);
                 }
             catch
                 {

@@ -166,7 +166,7 @@ namespace ModbusRTUClient
                 return;
             try
             {
-                WriteToLogFile(Program.Cfg.QuickReadRequestlogFilePath, s);
+                WriteToLogFile(Program.Cfg.QuickReadRequestlogFilePath, "{0}", s);
             }
             catch
             {

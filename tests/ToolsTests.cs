@@ -171,12 +171,14 @@ namespace Tests
             Click(qr, "_btnNewEntry_Click");
 
             ListView list = QuickRead(form, qr);
+            qr.AddLog("Port /dev/tty{1} failed.");
 
             Assert.Equal(new[] { "1.5", "-2.25", "100", "4660", "65535" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
             Assert.Equal("34 12", list.Items[3].SubItems[2].Text);
             Assert.Equal("0011010000010010", list.Items[3].SubItems[3].Text);
             Assert.Contains("1.5,", File.ReadAllText(Program.Cfg.QuickReadValueslogFilePath));
             Assert.Contains("TX: ", File.ReadAllText(Program.Cfg.QuickReadRequestlogFilePath));
+            Assert.Contains(" : Port /dev/tty{1} failed.", File.ReadAllText(Program.Cfg.QuickReadRequestlogFilePath));
             Assert.DoesNotContain("TX: ", Get<TextBox>(form, "_ctrlCommandsLog").Text);
         }
 
@@ -218,12 +220,14 @@ namespace Tests
             FormMain form = Open();
             Program.Cfg.EnableLoggingMsgToFile = true;
             form.AddLog("Boiler answered.");
+            form.AddLog("Port /dev/tty{1} failed.");
 
             Click(form, "MM_Tools_DebugLogFile_OnClick");
 
             FormLog log = Application.OpenForms.OfType<FormLog>().Single();
             Assert.Equal("Debug Log File - " + Program.Cfg.MsgFilePath, log.Text);
             Assert.Contains(" : Boiler answered.", Get<TextBox>(log, "_ctrlMessages").Text);
+            Assert.Contains(" : Port /dev/tty{1} failed.", Get<TextBox>(log, "_ctrlMessages").Text);
         }
 
         [Fact]
