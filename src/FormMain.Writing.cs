@@ -81,7 +81,7 @@ namespace ModbusRTUClient
                     try
                     {
                         if (pv.Radix != RadixOption.Decimal)
-                            value = Convert.ToInt64(pv.Value, pv.Radix == RadixOption.Hex ? 16 : 2).ToString();
+                            value = Helpers.FromTwosComplement(Convert.ToInt64(pv.Value, pv.Radix == RadixOption.Hex ? 16 : 2), r.ValueType).ToString();
                     }
                     catch
                     {

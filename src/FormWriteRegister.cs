@@ -150,8 +150,8 @@ namespace ModbusRTUClient
         /// <summary>
         /// Checks text against the register type and base, shows a message box and returns false on
         /// the first problem. For integer types, value comes back as decimal text: "FF" in Hex
-        /// gives "255" and "1010" in Binary gives "10". For Float and Double it comes back
-        /// unchanged.
+        /// gives "255", "1010" in Binary gives "10", and "FFFF" in Hex gives "-1" for Int16. For
+        /// Float and Double it comes back unchanged.
         /// </summary>
         private bool CheckInputValidation(string text, RegDataType valueType, RadixOption radix, out string value)
         {
@@ -241,6 +241,8 @@ namespace ModbusRTUClient
                         return false;
                     }
                 }
+                if (radix != RadixOption.Decimal)
+                    v = Helpers.FromTwosComplement(v, valueType);
 
 
                 if (valueType == RegDataType.Int16)
@@ -587,6 +589,9 @@ namespace ModbusRTUClient
             }
             catch
             {
+                // Text that does not parse in its base keeps that base, as a failed conversion does.
+                var combo = sender as ComboBox;
+                combo.SelectedIndex = (int)(RadixOption)panel1.Controls.Find(String.Format("regValue{0}", combo.Name.Substring(7)), true).First().Tag;
             }
         }
 
@@ -723,7 +728,10 @@ namespace ModbusRTUClient
         private void RefreshRegisterProps(RTURegister r, int idx)
         {
             var tb = panel1.Controls.Find(String.Format("reg{0}", idx), true).FirstOrDefault() as TextBox;
+            // The pick's own name is no new filter, so it does not open the list again.
+            tb.TextChanged -= TbReg_TextChanged;
             tb.Text = r.ShowName;
+            tb.TextChanged += TbReg_TextChanged;
             // Write_OnClick, SaveValues and ForceRegInfoReload rely on this Tag, not on the box's
             // text.
             tb.Tag = r;

@@ -170,6 +170,19 @@ namespace ModbusRTUClient
             return binStr;
         }
 
+        /// <summary>
+        /// Hex and Binary text gives a signed type's negative values in two's complement, so FFFF is
+        /// -1 for Int16 and 80000000 is -2147483648 for Int32. Other values come back unchanged.
+        /// </summary>
+        public static long FromTwosComplement(long value, RegDataType type)
+        {
+            if (type == RegDataType.Int16 && value >= 0x8000 && value <= 0xFFFF)
+                return (short)value;
+            if (type == RegDataType.Int32 && value >= 0x80000000L && value <= 0xFFFFFFFFL)
+                return (int)value;
+            return value;
+        }
+
         public static int GetBytesCount(RegDataType dType)
         {
             switch (dType)

@@ -60,14 +60,46 @@ namespace Tests
             FormMain form = OpenMainWindow();
             StartDevice();
             AddRegister(40002, RegDataType.UInt16);
+            AddRegister(40003, RegDataType.Int16);
+            AddRegister(40004, RegDataType.Int32, 0);
             Program.Cfg.PredefinedValues.Add(new PredefinedValue { Address = 40002, Radix = RadixOption.Hex, Value = "BEEF" });
+            // Signed types take their negative values in two's complement.
+            Program.Cfg.PredefinedValues.Add(new PredefinedValue { Address = 40003, Radix = RadixOption.Hex, Value = "FFFE" });
+            Program.Cfg.PredefinedValues.Add(new PredefinedValue { Address = 40004, Radix = RadixOption.Binary, Value = "10000000000000000000000000000001" });
 
             FormWriteRegister dlg = OpenWriteDialog(form);
-            Row<Button>(dlg, "btnWrite0").PerformClick();
-            WaitForWrites(form);
+            var messages = new List<string>();
+            using (AnswerDialogs(f => { messages.Add(f.Text); f.Close(); }))
+            {
+                for (int row = 0; row < 3; row++)
+                {
+                    Row<Button>(dlg, "btnWrite" + row).PerformClick();
+                    WaitForWrites(form);
+                }
+            }
 
-            Assert.Equal(new[] { 0xBEEF }, _device.Read(40002, 1));
+            Assert.Empty(messages);
+            Assert.Equal(new[] { 0xBEEF, 0xFFFE, 0x8000, 0x0001 }, _device.Read(40002, 4));
             Assert.Contains("The value was written successfully.", Log(form));
+        }
+
+        [Fact]
+        public void PickingARegisterFromARowsListClosesTheList()
+        {
+            FormMain form = OpenMainWindow();
+            AddRegister(40001, RegDataType.UInt16);
+            RTURegister r = AddRegister(40002, RegDataType.Float);
+            FormWriteRegister dlg = OpenWriteDialog(form);
+            var list = Row<ComboBox>(dlg, "regList0");
+
+            Row<TextBox>(dlg, "reg0").Text = "4000";
+            Assert.True(list.Visible);
+            list.SelectedIndex = 1;
+            Application.DoEvents();
+
+            Assert.False(list.Visible);
+            Assert.Same(r, Row<TextBox>(dlg, "reg0").Tag);
+            Assert.False(Row<ComboBox>(dlg, "inputAs0").Enabled);
         }
 
         [Fact]
@@ -78,19 +110,21 @@ namespace Tests
             AddRegister(40001, RegDataType.Int16);
             AddRegister(40002, RegDataType.UInt16);
             AddRegister(40003, RegDataType.UInt16);
+            AddRegister(40004, RegDataType.Int16);
             Program.Cfg.PredefinedValues.Add(new PredefinedValue { Address = 40001, Radix = RadixOption.Decimal, Value = "-5", autoWrite = true });
             Program.Cfg.PredefinedValues.Add(new PredefinedValue { Address = 40002, Radix = RadixOption.Binary, Value = "1010", autoWrite = true });
             Program.Cfg.PredefinedValues.Add(new PredefinedValue { Address = 40003, Radix = RadixOption.Hex, Value = "FF", autoWrite = false });
+            Program.Cfg.PredefinedValues.Add(new PredefinedValue { Address = 40004, Radix = RadixOption.Hex, Value = "8001", autoWrite = true });
             Program.Cfg.Settings.WritingInterval = 1;
 
             FormWriteRegister dlg = OpenWriteDialog(form);
             Button start = Get<Button>(dlg, "_btnStartWrite"), stop = Get<Button>(dlg, "_btnStopWrite");
             start.PerformClick();
-            int[] written = { 0xFFFB, 10, 0 };
-            Assert.True(WaitUntil(() => _device.Read(40001, 3).SequenceEqual(written)));
+            int[] written = { 0xFFFB, 10, 0, 0x8001 };
+            Assert.True(WaitUntil(() => _device.Read(40001, 4).SequenceEqual(written)));
 
             _device.Set(40001, 1, 2);
-            Assert.True(WaitUntil(() => _device.Read(40001, 3).SequenceEqual(written), 2500));
+            Assert.True(WaitUntil(() => _device.Read(40001, 4).SequenceEqual(written), 2500));
 
             stop.PerformClick();
             WaitForWrites(form);
