@@ -289,7 +289,7 @@ namespace ModbusRTUClient
 	      XElement xMainViewFont = xoptions.Element( "MainViewFont" );
 	      
 	      string fontFamily = xMainViewFont.Element("FontName").Value;
-	      float fontSize = float.Parse(xMainViewFont.Element("FontSize").Value);
+	      float fontSize = float.Parse(xMainViewFont.Element("FontSize").Value, System.Globalization.CultureInfo.InvariantCulture);
 	      FontStyle fontStyle = (FontStyle)int.Parse(xMainViewFont.Element("FontStyle").Value);
 	      
 		   _MainFont = new Font(fontFamily, fontSize, fontStyle);
@@ -426,10 +426,10 @@ namespace ModbusRTUClient
             reg.Scaling.equation_type = (EquationTypes)int.Parse( xscaling.Element( "EquationType" ).Value );
             // Missing coefficients become 0. EquationType itself is required once a Scaling
             // element exists.
-            reg.Scaling.a = xscaling.Element( "A" ) == null ? 0.0f : float.Parse( xscaling.Element( "A" ).Value );
-            reg.Scaling.b = xscaling.Element( "B" ) == null ? 0.0f : float.Parse( xscaling.Element( "B" ).Value );
-            reg.Scaling.c = xscaling.Element( "C" ) == null ? 0.0f : float.Parse( xscaling.Element( "C" ).Value );
-            reg.Scaling.d = xscaling.Element( "D" ) == null ? 0.0f : float.Parse( xscaling.Element( "D" ).Value );            
+            reg.Scaling.a = xscaling.Element( "A" ) == null ? 0.0f : float.Parse( xscaling.Element( "A" ).Value, System.Globalization.CultureInfo.InvariantCulture );
+            reg.Scaling.b = xscaling.Element( "B" ) == null ? 0.0f : float.Parse( xscaling.Element( "B" ).Value, System.Globalization.CultureInfo.InvariantCulture );
+            reg.Scaling.c = xscaling.Element( "C" ) == null ? 0.0f : float.Parse( xscaling.Element( "C" ).Value, System.Globalization.CultureInfo.InvariantCulture );
+            reg.Scaling.d = xscaling.Element( "D" ) == null ? 0.0f : float.Parse( xscaling.Element( "D" ).Value, System.Globalization.CultureInfo.InvariantCulture );            
           }
           
           _Registers.Add( reg );

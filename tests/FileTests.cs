@@ -1,7 +1,9 @@
 using System.Collections;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 
 using GalroRa.Modbus;
@@ -17,11 +19,12 @@ namespace Tests
         {
             ProjectSettings cfg = Program.Cfg;
             cfg.MergeGroup("Boiler");
-            cfg.Registers.Add(new RTURegister { Alias = "Temp", Address = 40001, ValueType = RegDataType.Float, Group = "Boiler", Scaling = new ScalingInfo { a = 2, b = 1 } });
+            cfg.Registers.Add(new RTURegister { Alias = "Temp", Address = 40001, ValueType = RegDataType.Float, Group = "Boiler", Scaling = new ScalingInfo { a = 2.5f, b = 1 } });
             cfg.Registers.Add(new RTURegister { Alias = "Mode", Address = 40003, Group = "Default", ValueMap = new Hashtable { { "1", "Auto" } } });
             cfg.GroupColorMap.Add("Boiler", Color.Red);
             cfg.RegisterColorMap.Add("Temp(40001)", Color.FromArgb(255, 128, 0));
             cfg.CommunicationLogOn = false;
+            cfg.MainFont = new Font("DejaVu Sans", 9.75f);
             cfg.PredefinedValues.Add(new PredefinedValue { Address = 40003, Radix = RadixOption.Hex, Value = "1F", autoWrite = true });
             cfg.QuickReadRegisters.Add(new RTURegister { Address = 30001, ValueType = RegDataType.Int32, ByteOrderFormat = 2 });
             cfg.Settings.IsModbusTcpClient = true;
@@ -70,7 +73,17 @@ namespace Tests
             Assert.False(Get<SplitContainer>(form, "_ctrlSplitHorizontal").Panel2Collapsed);
 
             var recent = Get<ToolStripMenuItem>(form, "recentProjectsToolStripMenuItem");
-            recent.DropDownItems[0].PerformClick();
+            // The file's numbers are read the same where the decimal separator is a comma.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                recent.DropDownItems[0].PerformClick();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
 
             ProjectSettings cfg = Program.Cfg;
             Assert.Equal(Path.Combine(Folder, "second.rtu"), cfg.ConfigFilePath);
@@ -78,7 +91,8 @@ namespace Tests
             Assert.Equal(new[] { "Default", "Boiler" }, cfg.RegisterGroups);
             var temp = (RTURegister)cfg.Registers[0];
             Assert.Equal(RegDataType.Float, temp.ValueType);
-            Assert.Equal(2f, temp.Scaling.a);
+            Assert.Equal(2.5f, temp.Scaling.a);
+            Assert.Equal(9.75f, cfg.MainFont.Size);
             Assert.Equal("Auto", ((RTURegister)cfg.Registers[1]).ValueMap["1"]);
             Assert.Equal(Color.Red.Name, ((Color)cfg.GroupColorMap["Boiler"]).Name);
             Assert.Equal(Color.FromArgb(255, 128, 0).ToArgb(), ((Color)cfg.RegisterColorMap["Temp(40001)"]).ToArgb());
