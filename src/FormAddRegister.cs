@@ -88,9 +88,9 @@ namespace ModbusRTUClient
                 return;
             }
 
-            // The duplicate prompt runs only when editing an existing register whose address was
-            // changed. Answering No keeps the dialog open with nothing written.
-            if (regi != null && regi.Address != regAddress && _owner.RegAddressExists(regAddress) &&
+            // The duplicate prompt runs for a new register and for an edited register whose address
+            // was changed. Answering No keeps the dialog open with nothing written.
+            if ((regi == null || regi.Address != regAddress) && _owner.RegAddressExists(regAddress) &&
                 MessageBox.Show("Duplicate address detected. Are you sure add it?", "MB Client", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
             {
                 return;

@@ -557,6 +557,10 @@ namespace ModbusRTUClient
                     byte[] d = new byte[8];
                     byte[] cc = BitConverter.GetBytes(value);
 
+                    // The most significant byte is shown first.
+                    if(BitConverter.IsLittleEndian)
+                        Array.Reverse(cc);
+
                     foreach(byte b in cc)
                         strValue += string.Format("{0:X2}", b);
 
@@ -651,7 +655,7 @@ namespace ModbusRTUClient
                 if(r.ValueType == RegDataType.Float)
                     {
                     List<float> values = new List<float>() { float.Parse(value) };
-                    await _MBClient.WriteBatchRegisterAsync(rAddr, values, (FloatValueFormat)r.ByteOrderFormat, _cts.Token, Program.Cfg.RegisterAddress6Digits);
+                    await _MBClient.WriteBatchRegisterAsync(rAddr, values, (FloatValueFormat)r.ByteOrderFormat, token, Program.Cfg.RegisterAddress6Digits);
                     }
                 else if(r.ValueType == RegDataType.Double)
                     {
@@ -1092,6 +1096,7 @@ namespace ModbusRTUClient
             _FormPortScanner = new FormPortScanner(this);
 
             _FormPortScanner.ShowDialog();
+            _FormPortScanner.Dispose();
             }
         } // END class
     } // END Namespace

@@ -23,7 +23,7 @@ namespace ModbusRTUClient
         }
 
         /// <summary>
-        /// FormAddRegister asks this before it gives an edited register a used address.
+        /// FormAddRegister asks this before it gives a new or edited register a used address.
         /// </summary>
         public bool RegAddressExists(int address)
         {
