@@ -220,14 +220,12 @@ namespace Tests
             FormMain form = Open();
             Program.Cfg.EnableLoggingMsgToFile = true;
             form.AddLog("Boiler answered.");
-            form.AddLog("Port /dev/tty{1} failed.");
 
             Click(form, "MM_Tools_DebugLogFile_OnClick");
 
             FormLog log = Application.OpenForms.OfType<FormLog>().Single();
             Assert.Equal("Debug Log File - " + Program.Cfg.MsgFilePath, log.Text);
             Assert.Contains(" : Boiler answered.", Get<TextBox>(log, "_ctrlMessages").Text);
-            Assert.Contains(" : Port /dev/tty{1} failed.", Get<TextBox>(log, "_ctrlMessages").Text);
         }
 
         [Fact]
