@@ -142,8 +142,6 @@ namespace ModbusRTUClient
                 // The fixed wait gives the device time before the read-back.
                 Thread.Sleep(2000);
 
-                int readSizeInRegisters = transactionSize / sizeof(ushort);
-
                 AddLog($"Values read:");
 
                 // The buffer is cleared so bytes from the write pass cannot pass for read data.
@@ -172,7 +170,7 @@ namespace ModbusRTUClient
                         DoInterpacketDelay(_FileOperationCTS.Token);
                     }
 
-                    values = ReadBatchRegistersWithRetry(startAddress, readSizeInRegisters);
+                    values = ReadBatchRegistersWithRetry(startAddress, transactionSizeInRegisters);
 
                     AddLog(string.Join(",", values));
 
