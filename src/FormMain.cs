@@ -361,12 +361,7 @@ namespace ModbusRTUClient
 
                     if(r.ValueType == RegDataType.Int16)
                         {
-                        // on UWP
-                        #if WINDOWS_UWP || NETCORE_3
-                        byte[] bb = new byte[4];
-                        #else
                         var bb = new byte[4];
-                        #endif
 
                         bb[0] = (byte)(val & 0x00FF);
                         bb[1] = (byte)((val & 0xFF00) >> 8);
@@ -554,7 +549,6 @@ namespace ModbusRTUClient
                     {
                     strValue += "0x";
 
-                    byte[] d = new byte[8];
                     byte[] cc = BitConverter.GetBytes(value);
 
                     // The most significant byte is shown first.
@@ -567,7 +561,6 @@ namespace ModbusRTUClient
                     }
                 else if(r.HexValue == RadixOption.Binary)
                     {
-                    byte[] d = new byte[8];
                     byte[] cc = BitConverter.GetBytes(value);
 
                     foreach(byte b in cc)
@@ -674,13 +667,6 @@ namespace ModbusRTUClient
                 else if(r.ValueType == RegDataType.Int32 ||
                         r.ValueType == RegDataType.UInt32)
                     {
-                    // on UWP
-                    #if WINDOWS_UWP || NETCORE_3
-                    byte[] val = new byte[4];
-                    #else
-                    var val = new byte[4];
-                    #endif
-
                     uint uc = FloatCast.EncodeInt((r.ValueType == RegDataType.Int32) ? BitConverter.GetBytes(int.Parse(value)) :
                                                                                       BitConverter.GetBytes(uint.Parse(value)), (FloatValueFormat)r.ByteOrderFormat);
                     List<int> values = new List<int>()
@@ -697,11 +683,11 @@ namespace ModbusRTUClient
 
                     if(r.ValueType == RegDataType.Int16)
                         {
-                        values.Add((int)short.Parse(value));
+                        values.Add(short.Parse(value));
                         }
                     else
                         {
-                        values.Add((int)ushort.Parse(value));
+                        values.Add(ushort.Parse(value));
                         }
 
                     await _MBClient.WriteBatchRegisterAsync(rAddr, values, token, Program.Cfg.RegisterAddress6Digits);
@@ -789,7 +775,7 @@ namespace ModbusRTUClient
                     }
                 else
                     {
-                    // Create directories if don'/t exist
+                    // Create directories if don't exist
                     var sDir = Path.GetDirectoryName(Program.Cfg.LogFilePath);
 
                     if(!Directory.Exists(sDir))
@@ -829,7 +815,7 @@ namespace ModbusRTUClient
                     }
                 else
                     {
-                    // Create directories if don'/t exist
+                    // Create directories if don't exist
                     var sDir = Path.GetDirectoryName(Program.Cfg.MsgFilePath);
 
                     if(!Directory.Exists(sDir))
