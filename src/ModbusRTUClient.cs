@@ -8,7 +8,6 @@ using Microsoft.Win32;
 using Newtonsoft.Json;
 
 using GalroRa.Modbus;
-using ModbusRTUClient;
 
 
 

@@ -9,7 +9,6 @@ using System.Xml.Linq;
 using System.Windows.Forms;
 
 using GalroRa.Modbus;
-using ModbusRTUClient;
 
 namespace ModbusRTUClient
 {
@@ -183,7 +182,7 @@ namespace ModbusRTUClient
 
       // The XML produced here is the baseline that IsConfigChanged compares against, so freshly
       // defaulted settings count as unchanged.
-      _ConfigXml = _ConfigXml = Configs2XML();
+      _ConfigXml = Configs2XML();
     }
     
     public void SaveConfiguration()
@@ -202,7 +201,7 @@ namespace ModbusRTUClient
         using ( TextWriter tw = new StreamWriter( fs ) )
         {
           // Saving refreshes the snapshot, so IsConfigChanged reports false right after a save.
-          _ConfigXml = _ConfigXml = Configs2XML();
+          _ConfigXml = Configs2XML();
           
           tw.Write( _ConfigXml );
         }        
@@ -360,7 +359,7 @@ namespace ModbusRTUClient
 		  {
 		  int tempValueType = int.Parse( xregister.Element( "ValueType" ).Value );
 		  //here we can check validaty of value 
-		   reg.ValueType  = (RegDataType)((tempValueType >= 0 && tempValueType <=5) ? tempValueType : 1);//if value is invalid set default value;
+		   reg.ValueType  = (tempValueType >= 0 && tempValueType <= (int)RegDataType.Double) ? (RegDataType)tempValueType : RegDataType.UInt16;//if value is invalid set default value;
 		  }
 		  else // earlyer config has only boolen field with value float , so check if it is set to true 
 		  if(xregister.Element( "isFloat" ) != null && bool.Parse(xregister.Element( "isFloat" ).Value)== true)
@@ -568,36 +567,36 @@ namespace ModbusRTUClient
 		  xMainViewFont.Add(new XElement("FontStyle", (int)_MainFont.Style));
 		  xoptions.Add(xMainViewFont);
 		  
-		  XElement cmOdm = new XElement( "RegisterColorMap" );
+		  XElement xRegisterColorMap = new XElement( "RegisterColorMap" );
 			foreach(string k in RegisterColorMap.Keys)
 			{
 			   XElement cm;
 			    cm = new XElement("ColorMap");
 			    cm.Add(new XElement("Name", k));
 			    
-			    Color _c = (Color)RegisterColorMap[k];
+			    Color color = (Color)RegisterColorMap[k];
 			    // Only Color.Name is stored, which is what ColorFromName reads back on load.
-			    cm.Add(new XElement("Color", _c.Name));
+			    cm.Add(new XElement("Color", color.Name));
 			    
-			    cmOdm.Add(cm);
+			    xRegisterColorMap.Add(cm);
 			}
 
-		  xoptions.Add( cmOdm );
+		  xoptions.Add( xRegisterColorMap );
 		  
-		  XElement gcmOdm = new XElement( "GroupColorMap" );
+		  XElement xGroupColorMap = new XElement( "GroupColorMap" );
 			foreach(string k in GroupColorMap.Keys)
 			{
 			   XElement cm;
 			    cm = new XElement("ColorMap");
 			    cm.Add(new XElement("Name", k));
 			    
-			    Color _c = (Color)GroupColorMap[k];
-			    cm.Add(new XElement("Color", _c.Name));
+			    Color color = (Color)GroupColorMap[k];
+			    cm.Add(new XElement("Color", color.Name));
 			    
-			    gcmOdm.Add(cm);
+			    xGroupColorMap.Add(cm);
 			}
 
-		  xoptions.Add( gcmOdm );
+		  xoptions.Add( xGroupColorMap );
 		  
  		  xoptions.Add( new XElement( "LoggingToFile", EnableLoggingToFile ) );
 		  xoptions.Add( new XElement( "LogFilePath", LogFilePath ) );
@@ -659,14 +658,14 @@ namespace ModbusRTUClient
 			xregs.Add( xregister );
 		  }
 		  
-		  XElement xregs1 = new XElement( "Groups" );
+		  XElement xgroups = new XElement( "Groups" );
 		  foreach ( string group in _RegisterGroups )
 		  {
-		    xregs1.Add( new XElement( "Group", group ) );
+		    xgroups.Add( new XElement( "Group", group ) );
 		  }
 		  // LastGroup is written inside Groups, after the group entries, which is where
 		  // LoadConfiguration looks for it.
-		  xregs1.Add( new XElement( "LastGroup", LastGroup ) );
+		  xgroups.Add( new XElement( "LastGroup", LastGroup ) );
 
 
 		  XElement xaddrs = new XElement( "RecentAddresses" );
@@ -708,7 +707,7 @@ namespace ModbusRTUClient
 		  xcfg.Add( xversion );
 		  xcfg.Add( xoptions );
 		  xcfg.Add( xregs );
-		  xcfg.Add( xregs1 );		  
+		  xcfg.Add( xgroups );		  
 		
 		  xcfg.Add( xaddrs );	
 		  xcfg.Add( xpvals );	
