@@ -188,7 +188,7 @@ namespace ModbusRTUClient
                     _ctrlRegsiterGroup.SelectedIndex = _ctrlRegsiterGroup.Items.IndexOf(Program.Cfg.LastGroup);
                 else _ctrlRegsiterGroup.SelectedIndex = 0;
                 // Index 1 is the unsigned 16-bit entry in the combo's item order.
-                _ctrlRegsiterDataType.SelectedIndex = 1;
+                _ctrlRegsiterDataType.SelectedIndex = (int)RegDataType.UInt16;
             }
             else
             {
@@ -203,7 +203,7 @@ namespace ModbusRTUClient
                 _ctrlRegsiterDataType_SelectedIndexChanged(sender, e);
                 _ctrlDecimals.Value = regi.Decimals;
                 if (_ctrlRegsiterValueByteOrder.Enabled)
-                    _ctrlRegsiterValueByteOrder.SelectedIndex = (int)regi.ByteOrderFormat;
+                    _ctrlRegsiterValueByteOrder.SelectedIndex = regi.ByteOrderFormat;
                 _ctrlHexShow.SelectedIndex = (int)regi.HexValue;
                 _ctrlLeadingZeroes.Checked = (regi.HexValue == RadixOption.Hex ? regi.LeadingZeroes : false);
                 if (regi.Group != null)
@@ -256,7 +256,7 @@ namespace ModbusRTUClient
         private void AddValuemap_OnClick(object sender, EventArgs e)
         {
             FormAddValuemap form = new FormAddValuemap();
-            // RegDataType values after DtUInt32 are the floating types, so the map entry asks for
+            // RegDataType values after UInt32 are the floating types, so the map entry asks for
             // a float key for them.
             if (_ctrlRegsiterDataType.SelectedIndex > (int)RegDataType.UInt32)
                 form.isFloatValue = true;

@@ -77,7 +77,7 @@ namespace ModbusRTUClient
             qr.ValueType = (RegDataType)_ctrlRegsiterDataType.SelectedIndex;
             // For 16-bit types the byte order box is cleared and disabled, so SelectedIndex is -1
             // and that is what gets stored.
-            qr.ByteOrderFormat = (int)_ctrlRegsiterValueByteOrder.SelectedIndex;
+            qr.ByteOrderFormat = _ctrlRegsiterValueByteOrder.SelectedIndex;
 
             // Addresses advance by the value's width in 16-bit words. For a 4-byte type, start
             // 40001 with count 3 gives 40001, 40003 and 40005.
@@ -311,9 +311,7 @@ namespace ModbusRTUClient
             {
                 WriteToLogFile(Program.Cfg.QuickReadValueslogFilePath, "{0} (decimal),{0} (hex),{0} (binary)\n", r.Address);
             }
-            {
-                WriteToLogFile(Program.Cfg.QuickReadValueslogFilePath, "{0},{1},{2}\n", sVal, hexVal, binVal);
-            }
+            WriteToLogFile(Program.Cfg.QuickReadValueslogFilePath, "{0},{1},{2}\n", sVal, hexVal, binVal);
         }
 
         private void _btnStartPoll_Click(object sender, EventArgs e)
@@ -371,16 +369,16 @@ namespace ModbusRTUClient
 
         private void _ctrlRegsiterDataType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int typeIndex = _ctrlRegsiterDataType.SelectedIndex;
+            RegDataType type = (RegDataType)_ctrlRegsiterDataType.SelectedIndex;
             // These indices follow the data type list in the designer and must change with it.
-            if (typeIndex == 4 || typeIndex == 2 || typeIndex == 3)       // 32-bit Float and 32-bit Int
+            if (type == RegDataType.Float || type == RegDataType.Int32 || type == RegDataType.UInt32)       // 32-bit Float and 32-bit Int
             {
                 _ctrlRegsiterValueByteOrder.Items.Clear();
                 _ctrlRegsiterValueByteOrder.Items.AddRange(ProjectSettings.FloatByteOrders);
                 _ctrlRegsiterValueByteOrder.SelectedIndex = 0;
                 _ctrlRegsiterValueByteOrder.Enabled = true;
             }
-            else if (typeIndex == 5)        // 64-bit Double
+            else if (type == RegDataType.Double)        // 64-bit Double
             {
                 _ctrlRegsiterValueByteOrder.Items.Clear();
                 _ctrlRegsiterValueByteOrder.Items.AddRange(ProjectSettings.DoubleByteOrders);

@@ -48,7 +48,7 @@ namespace ModbusRTUClient
             var epoche = new DateTime(1970, 1, 1, 0, 0, 0, 0);
             var ts = dt.Subtract(epoche);
             // Result is in 100 ns ticks, not seconds: one second after the epoch gives 10,000,000.
-            return (long)ts.Ticks;
+            return ts.Ticks;
         }
 
         public static DateTime ToTimeFromEpoche(this long ticks)
