@@ -127,11 +127,11 @@ namespace ModbusRTUClient
             Program.Cfg.PredefinedValues.Clear();
             for (int p = 0; p < entries; p++)
             {
-                var register = (panel1.Controls.Find(string.Format("reg{0}", p), true).FirstOrDefault() as TextBox);
-                if (register != null)
+                var regControl = panel1.Controls.Find(string.Format("reg{0}", p), true).FirstOrDefault() as TextBox;
+                if (regControl != null)
                 {
                     var pv = new PredefinedValue();
-                    RTURegister reg = register.Tag as RTURegister;
+                    RTURegister reg = regControl.Tag as RTURegister;
                     // Rows with no register picked carry no Tag and are not saved.
                     if (reg != null)
                     {
@@ -347,7 +347,7 @@ namespace ModbusRTUClient
             // put back to that register's name before writing.
             if (regControl.Text != r.ShowName)
             {
-                regControl.Text = r.ShowName; ;
+                regControl.Text = r.ShowName;
             }
             var valueControl = panel1.Controls.Find(string.Format("regValue{0}", idx), true).FirstOrDefault() as TextBox;
             RadixOption radix = RadixOption.Decimal;
@@ -667,10 +667,10 @@ namespace ModbusRTUClient
             cbx.SelectedIndexChanged -= RegistersList_OnSelectedIndexChanged;
             cbx.Items.Clear();
 
-            List<RTURegister> instructions_clone = Program.Cfg.Registers.Cast<RTURegister>().ToList();
+            List<RTURegister> registers = Program.Cfg.Registers.Cast<RTURegister>().ToList();
             if (pattern.Length == 0)
             {
-                instructions_clone = instructions_clone.OrderBy(o => o.Address).ToList();
+                registers = registers.OrderBy(o => o.Address).ToList();
             }
             else
             {
@@ -680,14 +680,14 @@ namespace ModbusRTUClient
                 // lists every register. All results are sorted by address.
                 if (int.TryParse(pattern, out addr_val))
                 {
-                    instructions_clone = instructions_clone.Where(o => o.Address.ToString().StartsWith(pattern)).OrderBy(o => o.Address).ToList();
+                    registers = registers.Where(o => o.Address.ToString().StartsWith(pattern)).OrderBy(o => o.Address).ToList();
                 }
                 else
                 {
-                    instructions_clone = instructions_clone.Where(o => o.ShowName.Contains(pattern)).OrderBy(o => o.Address).ToList();
+                    registers = registers.Where(o => o.ShowName.Contains(pattern)).OrderBy(o => o.Address).ToList();
                 }
             }
-            cbx.Items.AddRange(instructions_clone.ToArray());
+            cbx.Items.AddRange(registers.ToArray());
             cbx.SelectedIndex = -1;
 
             cbx.SelectedIndexChanged += RegistersList_OnSelectedIndexChanged;
@@ -886,8 +886,7 @@ namespace ModbusRTUClient
                     count++;
                 }
             }
-            bool b = count > 0 ;
-            _btnStartWrite.Enabled = b;
+            _btnStartWrite.Enabled = count > 0;
             _btnStopWrite.Enabled = false;
         }
 
